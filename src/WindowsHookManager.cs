@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using System.Security.Policy;
+using Suitcase.AgentInterface;
+
+
+namespace Suitcase.AgentInterface
+{
+    public class WindowsHookManager
+    {
+
+        public static unsafe void ReleaseHooks()
+        {
+            // The hook is released once and the handle cleared, so further calls do nothing.
+            if (Module1.bvc != null)
+            {
+                Module1.UnhookWindowsHookEx(Module1.bvc);
+                Module1.bvc = 0;
+            }
+        }
+    }
+}
