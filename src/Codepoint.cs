@@ -90,7 +90,7 @@ namespace Suitcase.AgentInterface
                         {
                             // This means we are on the next page which 
                             // is represented in Unicodedata.txt
-                            if (point > pages[currentPage].EndRange)
+                            while (point > pages[currentPage].EndRange)
                                 ++currentPage;
 
                             Codepoint cp = new Codepoint(point, words[1].Trim(), pages[currentPage]);

@@ -392,7 +392,8 @@ namespace Suitcase.AgentInterface
         /// <summary>
         /// Value 4 is unused; kSite is fixed at 5.
         /// </summary>
-        kSite=5
+        kSite=5,
+        kLicense
     }
 
     public enum SystemFontKind

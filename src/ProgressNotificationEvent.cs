@@ -13,7 +13,7 @@ namespace Suitcase.AgentInterface
 		/// task cannot be stopped from this event.
 		/// </summary>
 		public ProgressNotificationEvent (string taskID, string title, string message, ProgressTaskType type, int value, int minimum, int maximum):
-				base(taskID, null, ProgressEventType.eProgressNotification, type, title, message, false)
+				base(taskID, (OnStopTaskDelegate) null, ProgressEventType.eProgressNotification, type, title, message, false)
 		{
             m_minimum = minimum;
             m_maximum = maximum;

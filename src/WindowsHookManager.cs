@@ -11,7 +11,7 @@ namespace Suitcase.AgentInterface
         public static unsafe void ReleaseHooks()
         {
             // The hook is released once and the handle cleared, so further calls do nothing.
-            if (Module1.bvc != null)
+            if (Module1.bvc != 0)
             {
                 Module1.UnhookWindowsHookEx(Module1.bvc);
                 Module1.bvc = 0;
