@@ -121,9 +121,10 @@ namespace Suitcase.AgentInterface
 
 			if (record == null)
 				return AgentError.kSetManagerSetNotFound;
-			query->Clear();
 			if (record.Query != null)
 				record.Query->CopyTo(query);
+			else
+				query->Clear();
 			return AgentError.kSuccess;
 		}
 
