@@ -628,7 +628,7 @@ namespace Suitcase.AgentInterface
 			TaskFinishedEvent retVal = new TaskFinishedEvent(taskID, null, ProgressTaskType.eWebPreviewPageLoading, null, null, 0, false);
 
 			retVal.m_title = "WEBPREVIEW_PAGE_LOADING_TITLE";
-			retVal.m_message = "WEBPREVIEW_PAGE_LOADING_MSG";
+			retVal.m_message = "WEBPREVIEW_PAGE_LOADING_COMPLETE_MSG";
 
 			return retVal;
 		}

@@ -90,8 +90,12 @@ namespace Suitcase.AgentInterface
                         {
                             // This means we are on the next page which 
                             // is represented in Unicodedata.txt
-                            while (point > pages[currentPage].EndRange)
+                            while (currentPage < pages.Count && point > pages[currentPage].EndRange)
                                 ++currentPage;
+
+                            // A point beyond the last page has no page, nor has any point after it.
+                            if (currentPage == pages.Count)
+                                break;
 
                             Codepoint cp = new Codepoint(point, words[1].Trim(), pages[currentPage]);
                             

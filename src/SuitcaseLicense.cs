@@ -30,11 +30,11 @@ namespace Suitcase.AgentInterface
             sl.DatabaseID = DatabaseID;
 
             sl.EnforcementMode = EnforcementMode;
-            // The copy receives the same list and dictionary instances, so adding a term or
-            // agreement through either object changes both.
-            sl.LicenseAgreements = LicenseAgreements;
+            // The copy receives its own list and dictionary, so adding a term or agreement
+            // through one object leaves the other as it was.
+            sl.LicenseAgreements = new Dictionary<string, string>(LicenseAgreements);
             sl.NumberOfSeats = NumberOfSeats;
-            sl.TermsOfUse = TermsOfUse;
+            sl.TermsOfUse = new List<string>(TermsOfUse);
             sl.Vendor = Vendor;
             sl.Name = Name;
 

@@ -17,7 +17,8 @@ namespace Suitcase.AgentInterface.Tests
 				+ "\r\n"
 				+ "0080;<control>;Cc;0;BN\r\n"
 				+ "00E9; LATIN SMALL LETTER E WITH ACUTE ;Ll\r\n"
-				+ "0180;LATIN SMALL LETTER B WITH STROKE;Ll\r\n";
+				+ "0180;LATIN SMALL LETTER B WITH STROKE;Ll\r\n"
+				+ "0250;LATIN SMALL LETTER TURNED A;Ll\r\n";
 
 			Codepoint.ReadCodepoints(pages, data);
 

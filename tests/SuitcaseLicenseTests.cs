@@ -6,7 +6,7 @@ namespace Suitcase.AgentInterface.Tests
 	public class SuitcaseLicenseTests
 	{
 		[Fact]
-		public void CloneKeepsTheValuesAndSharesTermsAndAgreements()
+		public void CloneKeepsTheValuesAndCopiesTermsAndAgreements()
 		{
 			SuitcaseLicense license = new SuitcaseLicense();
 			license.DatabaseID = 8;
@@ -21,8 +21,9 @@ namespace Suitcase.AgentInterface.Tests
 
 			Assert.Equal(new object[] { 8, "Studio", "Type Foundry", 5, LicenseEnforcementMode.kStrict, AttributeType.kLicense, true },
 				new object[] { clone.DatabaseID, clone.Name, clone.Vendor, clone.NumberOfSeats, clone.EnforcementMode, clone.Type, clone.Locked });
-			Assert.Same(license.TermsOfUse, clone.TermsOfUse);
-			Assert.Equal("agreement", license.LicenseAgreements["en"]);
+			Assert.Equal(license.TermsOfUse, clone.TermsOfUse);
+			Assert.NotSame(license.TermsOfUse, clone.TermsOfUse);
+			Assert.Empty(license.LicenseAgreements);
 		}
 	}
 }
