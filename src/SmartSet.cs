@@ -4,7 +4,6 @@
 
 using System;
 using System.Collections.Generic;
-using SASystem = System.String;
 
 namespace Suitcase.AgentInterface
 {
@@ -19,7 +18,7 @@ namespace Suitcase.AgentInterface
 	{
 		// Member Variables
 		/// \brief The smart set query.
-		protected SmartSetQuery	m_query = (SmartSetQuery) null;
+		protected SmartSetQuery	m_query = null;
 
 
 
@@ -60,7 +59,7 @@ namespace Suitcase.AgentInterface
 		/// \brief Sets the name of the smart set.
 		/// \param value The new name.
 		/// \return None.
-		public override SASystem Name
+		public override string Name
 		{
 			set
 			{
@@ -84,7 +83,7 @@ namespace Suitcase.AgentInterface
 			// object.
 			get
 			{
-				if (m_query != (SmartSetQuery) null)
+				if (m_query != null)
 				{
 					return m_query;
 				}
@@ -181,8 +180,7 @@ namespace Suitcase.AgentInterface
 				// dropped.
 				if (Cells != null)
 				{
-					Int32 count = value;
-					Cells[Agent.Column_FontCount] = count.ToString();
+					Cells[Agent.Column_FontCount] = value.ToString();
 				}
 			}
 		}
@@ -216,12 +214,9 @@ namespace Suitcase.AgentInterface
 		/// \return The results of the query.
 		public Table Execute(Workgroup wkgp)
 		{
-			string	emtpyStr = System.String.Empty;
-			bool	ascending = true;
-
 			// An empty sort column with ascending order is passed through when the caller gives no
 			// sort.
-			return Query.Execute(this.DatabaseID, wkgp, emtpyStr, ascending);
+			return Query.Execute(this.DatabaseID, wkgp, String.Empty, true);
 		}
 
 		/// \brief Updates the font count property.
@@ -257,9 +252,7 @@ namespace Suitcase.AgentInterface
 		/// \return The new row.
 		public static Row NewRow(Table table, Workgroup wkgp, Int32 id, int indent, bool open)
 		{
-			SmartSet retVal = new SmartSet(table, wkgp, id, indent, open);
-
-			return retVal;
+			return new SmartSet(table, wkgp, id, indent, open);
 		}
 
 		/// \brief Makes a copy of a given row.
@@ -270,14 +263,12 @@ namespace Suitcase.AgentInterface
 		{
 			bool    open = srcRow.IsOpen;
 			int     indent = srcRow.Indent;
-			int     id = (Int32) srcRow.DatabaseID;
+			int     id = srcRow.DatabaseID;
 			Workgroup wkgp = srcRow.ParentWorkgroup;
 
 			// The query is not copied; the new row loads it again from the database id on first
 			// use.
-			SmartSet retVal = new SmartSet(table, wkgp, id, indent, open);
-
-			return retVal;
+			return new SmartSet(table, wkgp, id, indent, open);
 		}
 
 		/// \brief Handles specific cleanup tasks.
