@@ -64,14 +64,9 @@ namespace Suitcase.AgentInterface
 
 		public static new Row CopyRow(Table table, Row srcRow)
 		{
-			bool open = srcRow.IsOpen;
-			int indent = srcRow.Indent;
-			int dbid = srcRow.DatabaseID;
-			Workgroup wkgp = srcRow.ParentWorkgroup;
-
-			// Only the table and database ID carry over; the indent, open state and workgroup read
-			// above are dropped.
-			return new Server(table, dbid);
+			// Only the table and database ID carry over; the indent, open state and workgroup are
+			// dropped.
+			return new Server(table, srcRow.DatabaseID);
 		}
 
 		/// <summary>

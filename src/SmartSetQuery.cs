@@ -121,7 +121,6 @@ namespace Suitcase.AgentInterface
             // Takes the query from unmanaged memory; a null pointer leaves the empty defaults with
             // criteria kAny.
             GSmartSetQuery* pQuery;
-            UInt32 indx = 0;
 
 
             m_agent = agent;

@@ -10,8 +10,7 @@ namespace Suitcase.AgentInterface
      {
          public static unsafe IntPtr GetMissingFontResourceID()
          {
-             IntPtr ptr = (IntPtr)101;
-             return ptr;
+             return (IntPtr)101;
          }
 
          public static short GetMissingFontCheckboxID()

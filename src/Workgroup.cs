@@ -39,10 +39,9 @@ namespace Suitcase.AgentInterface
         public static Row CopyRow(Table table, Row srcRow)
         {
             bool open = srcRow.IsOpen;
-            int num = srcRow.Indent;
+            int indent = srcRow.Indent;
             int databaseID = srcRow.DatabaseID;
-            Workgroup parentWorkgroup = srcRow.ParentWorkgroup;
-            return new Workgroup(table, databaseID, num, open);
+            return new Workgroup(table, databaseID, indent, open);
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -221,18 +220,9 @@ namespace Suitcase.AgentInterface
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
                 // Editable only on a standalone connection and only for non-kSystem subtypes;
                 // every other case, including any non-standalone connection, reports read-only.
-                if ((base.ParentTable.AgentConnection.Standalone && (base.SubType != WorkgroupType.kSystem)))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                return (num != 0);
+                return !(base.ParentTable.AgentConnection.Standalone && (base.SubType != WorkgroupType.kSystem));
             }
         }
     }
