@@ -561,11 +561,8 @@ namespace Suitcase.AgentInterface
 		{
 			TaskStartedEvent retVal = new TaskStartedEvent(taskID, null, ProgressTaskType.eWebPreviewPageLoading, false);
 
-			// These literals match the keys returned by ProgressTitle_WebPreviewPageLoadingString
-			// and ProgressMsg_WebPreviewPageLoadingString. Changing one side does not change the
-			// other.
-			retVal.m_title = "WEBPREVIEW_PAGE_LOADING_TITLE";
-			retVal.m_message = "WEBPREVIEW_PAGE_LOADING_MSG";
+			retVal.m_title = ProgressTitle_WebPreviewPageLoadingString;
+			retVal.m_message = ProgressMsg_WebPreviewPageLoadingString;
 
 			return retVal;
 		}
@@ -574,8 +571,8 @@ namespace Suitcase.AgentInterface
 		{
 			TaskStartedEvent retVal = new TaskStartedEvent(taskID, null, ProgressTaskType.eQuickMatchIndexing, false);
 
-			retVal.m_title = "QUICKMATCH_INDEXING_TITLE";
-			retVal.m_message = "QUICKMATCH_INDEXING_MSG";
+			retVal.m_title = ProgressTitle_QuickMatchIndexingString;
+			retVal.m_message = ProgressMsg_QuickMatchIndexingString;
 
 			return retVal;
 		}
@@ -586,7 +583,7 @@ namespace Suitcase.AgentInterface
 
 			// Only the title is assigned here. The message is left as the TaskStartedEvent
 			// constructor set it.
-			retVal.m_title = "MOVING_LEFTINPLACEFONTS_TITLE";
+			retVal.m_title = ProgressTitle_MovingLeftInPlaceFontsString;
 
 			return retVal;
 		}
@@ -627,8 +624,8 @@ namespace Suitcase.AgentInterface
 		{
 			TaskFinishedEvent retVal = new TaskFinishedEvent(taskID, null, ProgressTaskType.eWebPreviewPageLoading, null, null, 0, false);
 
-			retVal.m_title = "WEBPREVIEW_PAGE_LOADING_TITLE";
-			retVal.m_message = "WEBPREVIEW_PAGE_LOADING_COMPLETE_MSG";
+			retVal.m_title = ProgressTitle_WebPreviewPageLoadingString;
+			retVal.m_message = ProgressMsg_WebPreviewPageLoadCompleteString;
 
 			return retVal;
 		}
@@ -637,8 +634,8 @@ namespace Suitcase.AgentInterface
 		{
 			TaskFinishedEvent retVal = new TaskFinishedEvent(taskID, null, ProgressTaskType.eQuickMatchIndexing, null, null, 0, false);
 
-			retVal.m_title = "QUICKMATCH_INDEXING_TITLE";
-			retVal.m_message = "QUICKMATCH_INDEXING_MSG";
+			retVal.m_title = ProgressTitle_QuickMatchIndexingString;
+			retVal.m_message = ProgressMsg_QuickMatchIndexingString;
 
 			return retVal;
 		}
