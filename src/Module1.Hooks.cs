@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal partial class Module1
 {
-	internal static int bvc = 0;
+	internal static int hookHandle = 0;
 
 	[DllImport("user32.dll")]
 	internal static extern int UnhookWindowsHookEx(int hook);

@@ -11,10 +11,10 @@ namespace Suitcase.AgentInterface
         public static unsafe void ReleaseHooks()
         {
             // The hook is released once and the handle cleared, so further calls do nothing.
-            if (Module1.bvc != 0)
+            if (Module1.hookHandle != 0)
             {
-                Module1.UnhookWindowsHookEx(Module1.bvc);
-                Module1.bvc = 0;
+                Module1.UnhookWindowsHookEx(Module1.hookHandle);
+                Module1.hookHandle = 0;
             }
         }
     }

@@ -31,14 +31,14 @@ namespace CrtImplementationDetails
 
         [PrePrepareMethod, SecurityCritical]
         private void SingletonDomainUnload(object source, EventArgs arguments) {
-            bool flag = false;
+            bool lockTaken = false;
             
-            // The constrained region and the flag from Monitor.Enter make sure the lock is only
-            // released if it was taken, even when an asynchronous exception arrives.
+            // The constrained region and the lockTaken flag from Monitor.Enter make sure the lock is
+            // only released if it was taken, even when an asynchronous exception arrives.
             RuntimeHelpers.PrepareConstrainedRegions();
             try {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                Monitor.Enter(@lock, ref flag);
+                Monitor.Enter(@lock, ref lockTaken);
                 IEnumerator enumerator = GetEnumerator();
                 try {
                     // Handlers run while the lock is held, so a handler that calls AddHandler from
@@ -52,24 +52,24 @@ namespace CrtImplementationDetails
                         disposable.Dispose();
                 }
             } finally {
-                if (flag)
+                if (lockTaken)
                     Monitor.Exit(@lock);
             }
         }
 
         [SecuritySafeCritical]
         internal void AddHandler(EventHandler handler) {
-            bool flag = false;
+            bool lockTaken = false;
             
             RuntimeHelpers.PrepareConstrainedRegions();
             try {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                Monitor.Enter(@lock, ref flag);
+                Monitor.Enter(@lock, ref lockTaken);
                 // The delegate is prepared now so it can run later in the constrained unload path.
                 RuntimeHelpers.PrepareDelegate(handler);
                 Push(handler);
             } finally {
-                if (flag)
+                if (lockTaken)
                     Monitor.Exit(@lock);
             }	
         }
