@@ -193,7 +193,7 @@ internal partial class Module1
     {
         Agent agent;
         OfflineFontsDownloadingNotification notification;
-        notification = new OfflineFontsDownloadingNotification(new string(azh), (int)currentIndex, (int)numFonts, new string(cif(postscriptName)));
+        notification = new OfflineFontsDownloadingNotification(new string(azh), (int)currentIndex, (int)numFonts, new string(GetStringChars(postscriptName)));
         agent = GetAgent((fj*)((byte*)proxy + 188));
         agent.PostEvent(notification);
     }
@@ -204,8 +204,8 @@ internal partial class Module1
         Agent agent;
         // The list is pre-sized from the native container's element count so the copy that follows
         // fills it without regrowing; an empty container yields an empty list, not null.
-        list = new List<int>((int)cxe(nonCompliantFontIDs));
-        cxa(nonCompliantFontIDs, list);
+        list = new List<int>((int)GetVectorSize(nonCompliantFontIDs));
+        CopyVectorToList(nonCompliantFontIDs, list);
         // The native error code is cast straight to AgentError, so the numeric values on both
         // sides must stay aligned.
         finishedEvent = new OfflineFontsDownloadingFinishedEvent(new string(azh), (AgentError)errCode, list);
@@ -434,35 +434,35 @@ internal partial class Module1
     {
         // Every task proxy type is released through the shared base proxy routine, so the derived
         // types must keep AgentTaskProxy as their base.
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRemoveFontsTaskProxy(RemoveFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRemoveAllTempFontsTaskProxy(RemoveAllTempFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRemoveWorkgroupTaskProxy(RemoveWorkgroupTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRemoveSetsTaskProxy(RemoveSetsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseActivateItemsTaskProxy(ActivateItemsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseCollectFontsTaskProxy(CollectFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseSynchronizationTaskProxy(SynchronizationTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void OnSynchronizationStarted(SynchronizationTaskProxy* proxy)
     {
@@ -478,31 +478,31 @@ internal partial class Module1
     }
     internal static unsafe void ReleasePreviewTaskProxy(PreviewTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseAttributesTaskProxy(AttributesTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRepairMissingFontsTaskProxy(RepairMissingFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseRepairAllMissingFontsTaskProxy(RepairAllMissingFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseArchiveVaultTaskProxy(ArchiveVaultTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseUnArchiveVaultTaskProxy(UnArchiveVaultTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe void ReleaseMoveInPlaceFontsTaskProxy(MoveInPlaceFontsTaskProxy* proxy)
     {
-        dha((AgentTaskProxy*)proxy);
+        ReleaseTaskProxy((AgentTaskProxy*)proxy);
     }
     internal static unsafe uint RunMoveInPlaceFontsTask(MoveInPlaceFontsTaskProxy* proxy)
     {
@@ -827,7 +827,7 @@ internal partial class Module1
     {
         // The string member at offset 8 is destroyed first; the term itself is freed only when bit
         // 0 of flags is set, so callers destroying a term held in other storage pass 0.
-        cig((std.cm*)((byte*)term + 8));
+        DestroyString((std.cm*)((byte*)term + 8));
         if ((flags & 1u) != 0)
         {
             // The 32 passed to delete is the size of the term object and must match its native
@@ -838,33 +838,33 @@ internal partial class Module1
     }
     internal static unsafe void DestroyQueryTerm(GSmartSetQuery.SQueryTerm* term)
     {
-        cig((std.cm*)((byte*)term + 8));
+        DestroyString((std.cm*)((byte*)term + 8));
     }
     internal static unsafe GSmartSetQuery.SQueryTerm* AssignQueryTerm(GSmartSetQuery.SQueryTerm* term, GSmartSetQuery.SQueryTerm* other)
     {
         *(int*)term = *(int*)other;
         *(int*)((byte*)term + 4) = *(int*)((byte*)other + 4);
-        cpw((std.cm*)((byte*)term + 8), (std.cm*)((byte*)other + 8));
+        AssignString((std.cm*)((byte*)term + 8), (std.cm*)((byte*)other + 8));
         return (GSmartSetQuery.SQueryTerm*)term;
     }
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         // This exception carries both the failure that stopped the module from loading and the one
         // raised while handling it, so neither is lost.
-        throw new f.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new f.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
     internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
-        throw new f.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
     internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         // Handlers registered here run when the module is unloaded.
-        f.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe Guid ToManagedGuid(_GUID* guid)
