@@ -269,7 +269,7 @@ namespace Suitcase.AgentInterface
         /// The family values 1 to 5 shifted by 20 share a three-bit field, so they are exclusive
         /// numbers, not flags. For example SWISS is 0x200000.
         /// </summary>
-        kFontStyle_SWISS = (+2 << 20),
+        kFontStyle_SWISS = (2 << 20),
         kFontStyle_MODERN = (3 << 20),
         kFontStyle_SCRIPT = (4 << 20),
         kFontStyle_DECORATIVE = (5 << 20),
